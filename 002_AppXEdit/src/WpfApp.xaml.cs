@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace App.XEdit
+{
+    public partial class WpfApp : Application
+    {
+    }
+}
