@@ -1,0 +1,30 @@
+// TELTATRO.LicensingKit: stand-in for the licensing service. No key exists and the licence server
+// refuses every request.
+using System;
+using TELTATRO.CoreKit;
+
+namespace TELTATRO.LicensingKit
+{
+	public class LicenseController
+	{
+		public LicenseController() : this(GlobalVariables.ProgramTitle)
+		{
+		}
+
+		public LicenseController(string title)
+		{
+			Title = title;
+		}
+
+		public string Title { get; }
+		public string KeyVersion { get; set; }
+
+		/// <summary>
+		/// The licence server refuses to release the activation.
+		/// </summary>
+		public void ReleaseActivation()
+		{
+			throw new InvalidOperationException("The licence server refused to release the activation of " + Title + " (key version " + KeyVersion + ").");
+		}
+	}
+}
