@@ -167,12 +167,9 @@ namespace Editor.ContributorMdiEditorKit
     #endregion
 
     #region IVariableProvider Members
-    /// <summary>
-    /// The package is passed as null here rather than taken from ActiveFilePackage.
-    /// </summary>
     public string PickVariable(string current, object refw, out bool success)
     {
-      IFilePackage package = null;
+      IFilePackage package = ActiveFilePackage;
       return PackageDocumentController.PickVariable(package, current, refw, out success);
     }
 

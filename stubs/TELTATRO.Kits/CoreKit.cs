@@ -3,9 +3,64 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
+using System.Linq;
 
 namespace TELTATRO.CoreKit
 {
+	public class StringList : List<string>
+	{
+		public StringList()
+		{
+		}
+
+		public StringList(IEnumerable<string> strings) : base(strings)
+		{
+		}
+	}
+
+	public class UrlList : List<IUrl>
+	{
+	}
+
+	public interface IUrl
+	{
+		bool HasExtensionIn(params string[] extensions);
+	}
+
+	/// <summary>
+	/// Keeps the url text: a file path, an http:// address or a resources: path.
+	/// </summary>
+	public class Url : IUrl
+	{
+		private readonly string text;
+
+		public Url(string text)
+		{
+			this.text = text;
+		}
+
+		public bool HasExtensionIn(params string[] extensions)
+		{
+			string extension = Path.GetExtension(text).TrimStart('.');
+			return extensions.Any(e => string.Equals(e, extension, StringComparison.OrdinalIgnoreCase));
+		}
+
+		public override string ToString() => text;
+	}
+
+	/// <summary>
+	/// No string table ships, so every lookup gives back the text it is given.
+	/// </summary>
+	public abstract class StringManager
+	{
+		public static string Get(Type type, int id, string s) => s;
+
+		public static string Get(StringList langs, Type type, int id, string s) => s;
+
+		public static string GetSL(Type type, int id, string s) => s;
+	}
+
 	public enum Brand
 	{
 		Contributor

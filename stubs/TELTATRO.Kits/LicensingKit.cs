@@ -1,6 +1,7 @@
 // TELTATRO.LicensingKit: stand-in for the licensing service. No key exists and the licence server
 // refuses every request.
 using System;
+using TELTATRO.AppKit;
 using TELTATRO.CoreKit;
 
 namespace TELTATRO.LicensingKit
@@ -18,6 +19,23 @@ namespace TELTATRO.LicensingKit
 
 		public string Title { get; }
 		public string KeyVersion { get; set; }
+
+		/// <summary>
+		/// The licence wizard: no key is stored and activation is refused, so the editor may not run.
+		/// </summary>
+		public bool RunWizard(Editor editor)
+		{
+			Console.Error.WriteLine(Title + ": no licence key; activation refused.");
+			return false;
+		}
+
+		/// <summary>
+		/// The free review mode needs no key.
+		/// </summary>
+		public bool StartNoWizardReviewMode(Editor editor)
+		{
+			return true;
+		}
 
 		/// <summary>
 		/// The licence server refuses to release the activation.
