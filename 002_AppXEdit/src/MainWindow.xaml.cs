@@ -1,7 +1,7 @@
 using System.Windows;
-using B3.AppKit;
-using B3.ContributorMdiEditorKit;
-using B3.WpfKit;
+using TELTATRO.AppKit;
+using Editor.ContributorMdiEditorKit;
+using TELTATRO.WpfKit;
 
 namespace App.XEdit
 {

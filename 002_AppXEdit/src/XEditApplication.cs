@@ -1,14 +1,14 @@
 using System.Text;
-using B3.AppKit;
-using B3.CheckForUpdatesKit;
-using B3.ContributorMdiEditorKit;
-using B3.CoreKit;
-using B3.ExceptionReportingKit;
+using TELTATRO.AppKit;
+using TELTATRO.CheckForUpdatesKit;
+using Editor.ContributorMdiEditorKit;
+using TELTATRO.CoreKit;
+using TELTATRO.ExceptionReportingKit;
 using TELTATRO.InstallXEditKit;
-using B3.LicensingKit;
-using B3.PluginEngineKit;
-using B3.WpfKit;
-using B3.XmlEditorApi;
+using TELTATRO.LicensingKit;
+using TELTATRO.PluginEngineKit;
+using TELTATRO.WpfKit;
+using TELTATRO.XmlEditorApi;
 
 namespace App.XEdit
 {
@@ -71,7 +71,7 @@ namespace App.XEdit
             if (ReleaseStatus != ReleaseStatus.General)
                 ExpiresOn = XEditProductConfiguration.ExpiresOn;
 
-            Icon = ApplicationResources.Shared.GetSharedIcon(typeof(B3.XmlEditorApi.Resources), "Application.Icon");
+            Icon = ApplicationResources.Shared.GetSharedIcon(typeof(TELTATRO.XmlEditorApi.Resources), "Application.Icon");
         }
 
         protected override void RegisterFileExtensions()
@@ -164,7 +164,7 @@ namespace App.XEdit
 
             // The license UI is attached last so it receives the finished controller and the
             // WizardIcon set above.
-            LicenseController.UIController = new B3.LicensingWpfKit.WpfLicenseUIController
+            LicenseController.UIController = new TELTATRO.LicensingWpfKit.WpfLicenseUIController
                 {
                     Controller = LicenseController,
                     WizardIcon = WizardIcon,
@@ -173,7 +173,7 @@ namespace App.XEdit
                 };
         }
 
-        public override void RunEditor(Editor editor, IUrl url)
+        public override void RunEditor(TELTATRO.AppKit.Editor editor, IUrl url)
         {
             // The editor is started by the base class before any plugin is loaded.
             base.RunEditor(editor, url);

@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using TELTATRO.CoreKit;
-using Microsoft.Windows.Controls.Ribbon;
+using System.Windows.Controls.Ribbon;
 
 namespace TELTATRO.ContributorWpfKit
 {

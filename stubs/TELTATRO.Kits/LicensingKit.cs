@@ -18,7 +18,20 @@ namespace TELTATRO.LicensingKit
 		}
 
 		public string Title { get; }
+		public IUrl PublicKey { get; set; }
+		public string ECommercePage { get; set; }
+		public string ECommerceSubscriptionPage { get; set; }
+		public string RegisterBenefits { get; set; }
+		public string TrialLimitations { get; set; }
+		public string FreeReviewLimitations { get; set; }
+		public int TrialLength { get; set; }
 		public string KeyVersion { get; set; }
+		public int TrialVersion { get; set; }
+
+		/// <summary>
+		/// Shows the licence wizard.
+		/// </summary>
+		public object UIController { get; set; }
 
 		/// <summary>
 		/// The licence wizard: no key is stored and activation is refused, so the editor may not run.
