@@ -97,24 +97,24 @@ namespace App.XEdit
             LicenseController.ECommercePage = "https://www.vendor.example/store/addskutocart.aspx?sku=PCODNEN";
             LicenseController.ECommerceSubscriptionPage = "https://www.vendor.example/store/addskutocart.aspx?sku=RCODNEN";
 
-            var sb = new StringBuilder();
-            sb.AppendLine(
+            var registerBenefits = new StringBuilder();
+            registerBenefits.AppendLine(
                 "Until you register your copy of TorbeTra Contributor, you will be unable to take advantage of the following:");
-            sb.AppendLine("");
-            sb.AppendLine("- Receiving important notifications about product upgrades");
-            sb.AppendLine("");
+            registerBenefits.AppendLine("");
+            registerBenefits.AppendLine("- Receiving important notifications about product upgrades");
+            registerBenefits.AppendLine("");
 
-            LicenseController.RegisterBenefits = sb.ToString();
+            LicenseController.RegisterBenefits = registerBenefits.ToString();
 
-            var sb1 = new StringBuilder();
-            sb1.AppendLine("In trial mode, text in generated XPS and PDF output will be scrambled.");
+            var trialLimitations = new StringBuilder();
+            trialLimitations.AppendLine("In trial mode, text in generated XPS and PDF output will be scrambled.");
 
-            LicenseController.TrialLimitations = sb1.ToString();
+            LicenseController.TrialLimitations = trialLimitations.ToString();
 
-            var sb2 = new StringBuilder();
-            sb2.AppendLine("In the free review mode you will only have the ability to annotate topic files.");
+            var freeReviewLimitations = new StringBuilder();
+            freeReviewLimitations.AppendLine("In the free review mode you will only have the ability to annotate topic files.");
 
-            LicenseController.FreeReviewLimitations = sb2.ToString();
+            LicenseController.FreeReviewLimitations = freeReviewLimitations.ToString();
 
             // Trial length counts 40 for pre-release builds and 30 for General release.
             if (ReleaseStatus != ReleaseStatus.General)
